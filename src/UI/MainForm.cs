@@ -16,6 +16,10 @@ namespace CalvaVan.Mechanicus.UI
 		}
 		
 		
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private World world;
+		
 		void InitializeComponent() {
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
@@ -28,7 +32,8 @@ namespace CalvaVan.Mechanicus.UI
 		
 		[STAThread()]
 		static void Main() {
-			System.Windows.Forms.Application.Run(new MainForm());
+			MainForm form = new MainForm();
+			if (!form.IsDisposed) System.Windows.Forms.Application.Run(form);
 		}
 		#region Constructor
         public MainForm()
@@ -41,6 +46,7 @@ namespace CalvaVan.Mechanicus.UI
 			
             DialogResult Result = openFileDialog1.ShowDialog(this);
             if (Result != DialogResult.OK) Close();
+            if (IsDisposed) return;
             world = new World(File.Open(openFileDialog1.FileName, FileMode.Open, FileAccess.Read));
         }
         #endregion Constructor
@@ -77,6 +83,7 @@ namespace CalvaVan.Mechanicus.UI
 
         private void Draw(Object t, Graphics g)
         {
+            if (t is Rectangle) Draw((Rectangle)t, g);
         }
         #endregion Graphic methods
 

@@ -1,0 +1,9 @@
+namespace CalvaVan.Mechanicus
+{
+    public class Rectangle
+    {
+        public Vector Origin;
+        public Vector Side1;
+        public Vector Side2;
+    }
+}
