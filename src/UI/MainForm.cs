@@ -67,15 +67,15 @@ namespace CalvaVan.Mechanicus.UI
         {
             Point[] Points = new Point[4];
             Point Origin = Projection(r.Origin - r.Side1 / 2 - r.Side2 / 2);
-            Point True1 = Projection(r.Side1);
-            Point True2 = Projection(r.Side2);
+            Point Side1 = Projection(r.Side1);
+            Point Side2 = Projection(r.Side2);
 
             Points[0] = Points[1] = Points[2] = Points[3] = Origin;
 
-            Points[1].Offset(True1.X, True1.Y);
-            Points[2].Offset(True1.X, True1.Y);
-            Points[2].Offset(True2.X, True2.Y);
-            Points[3].Offset(True2.X, True2.Y);
+            Points[1].Offset(Side1.X, Side1.Y);
+            Points[2].Offset(Side1.X, Side1.Y);
+            Points[2].Offset(Side2.X, Side2.Y);
+            Points[3].Offset(Side2.X, Side2.Y);
 
             g.DrawPolygon(Pens.Black, Points);
 
