@@ -44,8 +44,7 @@ namespace CalvaVan.Mechanicus.UI
 			this.components = null;
 			InitializeComponent();
 			
-            DialogResult Result = openFileDialog1.ShowDialog(this);
-            if (Result != DialogResult.OK) Close();
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK) Close();
             if (IsDisposed) return;
             world = new World(File.Open(openFileDialog1.FileName, FileMode.Open, FileAccess.Read));
         }
